@@ -1,0 +1,53 @@
+using System;
+using Ninject;
+using Ninject.Modules;
+
+namespace Plugin.Ixtano.App.DependencyInjection.Modules
+{
+	public class NinjectController : IDisposable
+	{
+		private readonly NinjectModule Module;
+
+		public IKernel Kernel { get; private set; }
+
+		public NinjectController(NinjectModule modul)
+		{
+			Module = modul;
+			ResetModule();
+		}
+
+		public void ResetModule()
+		{
+			Kernel = new StandardKernel(Module);
+		}
+
+		/// <summary>
+		/// Leaves Module unchanged, so ResetModule returns to the constructor's module and Dispose
+		/// never releases this one.
+		/// </summary>
+		public void SetModule(NinjectModule ninjectModule)
+		{
+			Kernel = new StandardKernel(ninjectModule);
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+
+		protected virtual void Dispose(bool disposing)
+		{
+			// Only explicit Dispose releases the module; the finalizer skips it.
+			if (disposing)
+			{
+				Module?.Dispose();
+			}
+		}
+
+		~NinjectController()
+		{
+			Dispose(false);
+		}
+	}
+}
