@@ -21,14 +21,20 @@ public class NinjectControllerTests
 		var second = new NameModule("second");
 		var controller = new NinjectController(first);
 		Assert.Equal("first", controller.Kernel.Get<string>());
+		var kernel = controller.Kernel;
 
 		controller.SetModule(second);
 		Assert.Equal("second", controller.Kernel.Get<string>());
+		Assert.True(kernel.IsDisposed);
+		kernel = controller.Kernel;
 
 		controller.ResetModule();
 		Assert.Equal("first", controller.Kernel.Get<string>());
+		Assert.True(kernel.IsDisposed);
+		kernel = controller.Kernel;
 
 		controller.Dispose();
+		Assert.True(kernel.IsDisposed);
 		Assert.True(first.IsDisposed);
 		Assert.False(second.IsDisposed);
 	}

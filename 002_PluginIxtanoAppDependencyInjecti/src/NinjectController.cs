@@ -18,6 +18,7 @@ namespace Plugin.Ixtano.App.DependencyInjection.Modules
 
 		public void ResetModule()
 		{
+			Kernel?.Dispose();
 			Kernel = new StandardKernel(Module);
 		}
 
@@ -27,6 +28,7 @@ namespace Plugin.Ixtano.App.DependencyInjection.Modules
 		/// </summary>
 		public void SetModule(NinjectModule ninjectModule)
 		{
+			Kernel?.Dispose();
 			Kernel = new StandardKernel(ninjectModule);
 		}
 
@@ -38,9 +40,10 @@ namespace Plugin.Ixtano.App.DependencyInjection.Modules
 
 		protected virtual void Dispose(bool disposing)
 		{
-			// Only explicit Dispose releases the module; the finalizer skips it.
+			// Only explicit Dispose releases the kernel and the module; the finalizer skips them.
 			if (disposing)
 			{
+				Kernel?.Dispose();
 				Module?.Dispose();
 			}
 		}
